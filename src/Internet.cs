@@ -43,7 +43,7 @@ namespace Tools.run
                         startinfo2.Arguments = "/renew";
                         startinfo2.WindowStyle = ProcessWindowStyle.Hidden;
 
-                        Process process = Process.Start(startinfo2); Thread.Sleep(1);
+                        Process process = Process.Start(startinfo2); process.WaitForExit(); Thread.Sleep(1);
                     }
                 }
             }

@@ -18,13 +18,15 @@ namespace Tools.run
                     while ((DllImport.GetAsyncKeyState(Properties.Hotkey.Default.closegta5key) & 32768) != 0)
                     {
                         Thread.Sleep(1);
-                        foreach (var proc in Process.GetProcessesByName("gta5"))
+                        var games = Process.GetProcessesByName("gta5");
+                        foreach (var proc in games)
                         {
                             proc.Kill();
                         }
                         Thread.Sleep(1);
                         // MessageBox.Show blocks this loop until the user dismisses it.
-                        MessageBox.Show("GTA 5 Sucessfully closed", "Auto Close by valvabex");
+                        if (games.Length > 0)
+                            MessageBox.Show("GTA 5 Sucessfully closed", "Auto Close by valvabex");
                     }
                 }
             }

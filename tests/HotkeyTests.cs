@@ -41,7 +41,7 @@ namespace Tools.Tests
         public void ReleaseAndRenewKeysRunIpconfig()
         {
             Assert.Contains("/release", Logged("F9"));
-            Assert.Contains("/renew", Logged("F10"));
+            Assert.Matches("^(/renew\n){1,9}$", Logged("F10"));
         }
 
         [Fact]
